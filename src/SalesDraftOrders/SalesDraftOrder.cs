@@ -1,19 +1,13 @@
-using TorteFen.Shared.Common.Utils;
-using TorteFen.Shared.TSCommonUtils.Attributes;
-using TorteFen.Shared.TSCommonUtils.Attributes.Search;
+using AgentHub.Shared.TSCommonUtils.Attributes;
+using AgentHub.Shared.TSCommonUtils.Attributes.Search;
 using Aliyun.OTS.DataModel.Search;
-using ClientModule.Clients;
-using ClientModule.Clients.ValueObjects;
 using SaleManagement.Activities;
-using SaleManagement.SalesDraftOrders.Enums;
-using SaleManagement.SalesDraftOrders.ValueObjects;
-using SaleManagement.SalesOrders.ValueObjects;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using Volo.Abp;
-using TorteFen.Shared.TSCommonUtils.Util;
-using TorteFen.Shared.Auditing.Contracts.SalesDraftOrders;
+using AgentHub.Shared.TSCommonUtils.Util;
+using AgentHub.Shared.Auditing.Contracts;
 
 namespace SaleManagement.SalesDraftOrders {
     /// <summary>
@@ -28,45 +22,45 @@ namespace SaleManagement.SalesDraftOrders {
         /// Code and TenantId together make up the table's primary key. TenantId is stored as a
         /// string key.
         /// </summary>
-        [TSPrimaryKey("Code", PrimaryKeyType = TorteFen.Shared.TSCommonUtils.Models.TSPrimaryKeyType.String)]
+        [TSPrimaryKey("Code", PrimaryKeyType = AgentHub.Shared.TSCommonUtils.Models.TSPrimaryKeyType.String)]
         [SearchIndexSchema]
         public string Code { get; private set; }
 
-        [TSPrimaryKey("TenantId", PrimaryKeyType = TorteFen.Shared.TSCommonUtils.Models.TSPrimaryKeyType.String)]
+        [TSPrimaryKey("TenantId", PrimaryKeyType = AgentHub.Shared.TSCommonUtils.Models.TSPrimaryKeyType.String)]
         [SearchIndexSchema]
         public Guid? TenantId { get; private set; }
 
         /// <summary>
         /// 客户Id
         /// </summary>
-        [TSColumn("ClientId", ColumnType = TorteFen.Shared.TSCommonUtils.Models.TSColumnType.String)]
+        [TSColumn("ClientId", ColumnType = AgentHub.Shared.TSCommonUtils.Models.TSColumnType.String)]
         [SearchIndexSchema]
         public Guid? ClientId { get; private set; }
         /// <summary>
         /// 客户名称
         /// </summary>
-        [TSColumn("ClientName", ColumnType = TorteFen.Shared.TSCommonUtils.Models.TSColumnType.String)]
+        [TSColumn("ClientName", ColumnType = AgentHub.Shared.TSCommonUtils.Models.TSColumnType.String)]
         [SearchIndexSchema]
         public string ClientName { get; private set; }
 
         /// <summary>
         /// 客户编码
         /// </summary>
-        [TSColumn("ClientCode", ColumnType = TorteFen.Shared.TSCommonUtils.Models.TSColumnType.String)]
+        [TSColumn("ClientCode", ColumnType = AgentHub.Shared.TSCommonUtils.Models.TSColumnType.String)]
         [SearchIndexSchema]
         public string ClientCode { get; private set; }
 
         /// <summary>
         /// 链条
         /// </summary>
-        [TSColumn("Chain", ColumnType = TorteFen.Shared.TSCommonUtils.Models.TSColumnType.String)]
+        [TSColumn("Chain", ColumnType = AgentHub.Shared.TSCommonUtils.Models.TSColumnType.String)]
         [SearchIndexSchema]
         public Guid? Chain { get; private set; }
 
         /// <summary>
         /// 父Id
         /// </summary>
-        [TSColumn("ParentId", ColumnType = TorteFen.Shared.TSCommonUtils.Models.TSColumnType.String)]
+        [TSColumn("ParentId", ColumnType = AgentHub.Shared.TSCommonUtils.Models.TSColumnType.String)]
         [SearchIndexSchema]
         public Guid? ParentId { get; private set; }
 
@@ -74,81 +68,81 @@ namespace SaleManagement.SalesDraftOrders {
         /// <summary>
         /// 所有者Id
         /// </summary>
-        [TSColumn("OwnerId", ColumnType = TorteFen.Shared.TSCommonUtils.Models.TSColumnType.String)]
+        [TSColumn("OwnerId", ColumnType = AgentHub.Shared.TSCommonUtils.Models.TSColumnType.String)]
         [SearchIndexSchema]
         public Guid? OwnerId { get; private set; }
 
         /// <summary>
         /// 所有者名称
         /// </summary>
-        [TSColumn("OwnerName", ColumnType = TorteFen.Shared.TSCommonUtils.Models.TSColumnType.String)]
+        [TSColumn("OwnerName", ColumnType = AgentHub.Shared.TSCommonUtils.Models.TSColumnType.String)]
         public string OwnerName { get; private set; }
 
         /// <summary>
         /// 省份
         /// </summary>
-        [TSColumn("Province", ColumnType = TorteFen.Shared.TSCommonUtils.Models.TSColumnType.String)]
+        [TSColumn("Province", ColumnType = AgentHub.Shared.TSCommonUtils.Models.TSColumnType.String)]
         [SearchIndexSchema]
         public string Province { get; private set; }
 
         /// <summary>
         /// 城市
         /// </summary>
-        [TSColumn("City", ColumnType = TorteFen.Shared.TSCommonUtils.Models.TSColumnType.String)]
+        [TSColumn("City", ColumnType = AgentHub.Shared.TSCommonUtils.Models.TSColumnType.String)]
         [SearchIndexSchema]
         public string City { get; private set; }
 
         /// <summary>
         /// 行政区
         /// </summary>
-        [TSColumn("District", ColumnType = TorteFen.Shared.TSCommonUtils.Models.TSColumnType.String)]
+        [TSColumn("District", ColumnType = AgentHub.Shared.TSCommonUtils.Models.TSColumnType.String)]
         [SearchIndexSchema]
         public string District { get; private set; }
 
         /// <summary>
         /// 街道
         /// </summary>
-        [TSColumn("Street", ColumnType = TorteFen.Shared.TSCommonUtils.Models.TSColumnType.String)]
+        [TSColumn("Street", ColumnType = AgentHub.Shared.TSCommonUtils.Models.TSColumnType.String)]
         [SearchIndexSchema]
         public string Street { get; private set; }
 
         /// <summary>
         /// 编码
         /// </summary>
-        [TSColumn("AdCode", ColumnType = TorteFen.Shared.TSCommonUtils.Models.TSColumnType.String)]
+        [TSColumn("AdCode", ColumnType = AgentHub.Shared.TSCommonUtils.Models.TSColumnType.String)]
         [SearchIndexSchema]
         public string AdCode { get; private set; }
         /// <summary>
         /// 区域
         /// </summary>
 
-        [TSColumn("Area", ColumnType = TorteFen.Shared.TSCommonUtils.Models.TSColumnType.String)]
+        [TSColumn("Area", ColumnType = AgentHub.Shared.TSCommonUtils.Models.TSColumnType.String)]
         [SearchIndexSchema]
         public string Area { get; private set; }
 
         /// <summary>
         /// 拜访记录
         /// </summary>
-        [TSColumn("Visits", ColumnType = TorteFen.Shared.TSCommonUtils.Models.TSColumnType.StringArray)]
+        [TSColumn("Visits", ColumnType = AgentHub.Shared.TSCommonUtils.Models.TSColumnType.StringArray)]
         [SearchIndexSchema(FieldType.LONG, null, false, IsArray = true)]
         public List<int> Visits { get; private set; }
         /// <summary>
         /// 销售组织编码
         /// </summary>
-        [TSColumn("OrganizationCode", ColumnType = TorteFen.Shared.TSCommonUtils.Models.TSColumnType.String)]
+        [TSColumn("OrganizationCode", ColumnType = AgentHub.Shared.TSCommonUtils.Models.TSColumnType.String)]
         [SearchIndexSchema]
         public string OrganizationCode { get; private set; }
 
         /// <summary>
         /// 配送时间
         /// </summary>
-        [TSColumn("DeliveryDate", ColumnType = TorteFen.Shared.TSCommonUtils.Models.TSColumnType.DateTime)]
+        [TSColumn("DeliveryDate", ColumnType = AgentHub.Shared.TSCommonUtils.Models.TSColumnType.DateTime)]
         [SearchIndexSchema]
         public DateTime? DeliveryDate { get; private set; }
         /// <summary>
         /// 配送地址
         /// </summary>
-        [TSColumn("DeliveryAddress", ColumnType = TorteFen.Shared.TSCommonUtils.Models.TSColumnType.String)]
+        [TSColumn("DeliveryAddress", ColumnType = AgentHub.Shared.TSCommonUtils.Models.TSColumnType.String)]
         [SearchIndexSchema]
         public string DeliveryAddress { get; private set; }
 
@@ -156,204 +150,204 @@ namespace SaleManagement.SalesDraftOrders {
         /// 配送地网格ID
         /// </summary>
         [SearchIndexSchema(FieldType.GEO_POINT, null, false)]
-        [TSColumn("DeliveryLocation", ColumnType = TorteFen.Shared.TSCommonUtils.Models.TSColumnType.String)]
+        [TSColumn("DeliveryLocation", ColumnType = AgentHub.Shared.TSCommonUtils.Models.TSColumnType.String)]
         public string DeliveryLocation { get; private set; }
 
         /// <summary>
         /// 配送地联系人
         /// </summary>
-        [TSColumn("DeliveryContact", ColumnType = TorteFen.Shared.TSCommonUtils.Models.TSColumnType.String)]
+        [TSColumn("DeliveryContact", ColumnType = AgentHub.Shared.TSCommonUtils.Models.TSColumnType.String)]
         [SearchIndexSchema]
         public string DeliveryContact { get; private set; }
 
         /// <summary>
         /// 配送地联系人电话
         /// </summary>
-        [TSColumn("DeliveryContactPhone", ColumnType = TorteFen.Shared.TSCommonUtils.Models.TSColumnType.String)]
+        [TSColumn("DeliveryContactPhone", ColumnType = AgentHub.Shared.TSCommonUtils.Models.TSColumnType.String)]
         [SearchIndexSchema]
         public string DeliveryContactPhone { get; private set; }
 
         /// <summary>
         /// 销售单明细
         /// </summary>
-        [TSColumn("SalesProductList", ColumnType = TorteFen.Shared.TSCommonUtils.Models.TSColumnType.JsonString)]
+        [TSColumn("SalesProductList", ColumnType = AgentHub.Shared.TSCommonUtils.Models.TSColumnType.JsonString)]
         [SearchIndexSchema]
         public List<SalesDraftOrderItem> SalesDraftProductList { get; private set; }
 
         /// <summary>
         /// 最后操作人
         /// </summary>
-        [TSColumn("LastActionBy", ColumnType = TorteFen.Shared.TSCommonUtils.Models.TSColumnType.String)]
+        [TSColumn("LastActionBy", ColumnType = AgentHub.Shared.TSCommonUtils.Models.TSColumnType.String)]
         public string LastActionBy { get; private set; }
 
         /// <summary>
         /// 最后一次操作时间
         /// </summary>
-        [TSColumn("LastActionAt", ColumnType = TorteFen.Shared.TSCommonUtils.Models.TSColumnType.DateTime)]
+        [TSColumn("LastActionAt", ColumnType = AgentHub.Shared.TSCommonUtils.Models.TSColumnType.DateTime)]
         public DateTime? LastActionAt { get; private set; }
 
         /// <summary>
         /// 线路ID
         /// </summary>
-        [TSColumn("LineId", ColumnType = TorteFen.Shared.TSCommonUtils.Models.TSColumnType.String)]
+        [TSColumn("LineId", ColumnType = AgentHub.Shared.TSCommonUtils.Models.TSColumnType.String)]
         [SearchIndexSchema]
         public Guid? LineId { get; private set; }
 
         /// <summary>
         /// 线路名称
         /// </summary>
-        [TSColumn("LineName", ColumnType = TorteFen.Shared.TSCommonUtils.Models.TSColumnType.String)]
+        [TSColumn("LineName", ColumnType = AgentHub.Shared.TSCommonUtils.Models.TSColumnType.String)]
         [SearchIndexSchema]
         public string LineName { get; private set; }
 
         /// <summary>
         /// 地址
         /// </summary>
-        [TSColumn("Address", ColumnType = TorteFen.Shared.TSCommonUtils.Models.TSColumnType.String)]
+        [TSColumn("Address", ColumnType = AgentHub.Shared.TSCommonUtils.Models.TSColumnType.String)]
         [SearchIndexSchema]
         public string Address { get; private set; }
 
         /// <summary>
         /// 是否需要发票
         /// </summary>
-        [TSColumn("NeedInvoice", ColumnType = TorteFen.Shared.TSCommonUtils.Models.TSColumnType.Bool)]
+        [TSColumn("NeedInvoice", ColumnType = AgentHub.Shared.TSCommonUtils.Models.TSColumnType.Bool)]
         public bool? NeedInvoice { get; private set; }
 
         /// <summary>
         /// 订单商品总应收金额
         /// </summary>
-        [TSColumn("TotalReceivable", ColumnType = TorteFen.Shared.TSCommonUtils.Models.TSColumnType.Decimal)]
+        [TSColumn("TotalReceivable", ColumnType = AgentHub.Shared.TSCommonUtils.Models.TSColumnType.Decimal)]
         [SearchIndexSchema]
         public decimal? TotalReceivable { get; private set; }
         /// <summary>
         /// 对账余额
         /// </summary>
-        [TSColumn("AccountStatementBalance", ColumnType = TorteFen.Shared.TSCommonUtils.Models.TSColumnType.Decimal)]
+        [TSColumn("AccountStatementBalance", ColumnType = AgentHub.Shared.TSCommonUtils.Models.TSColumnType.Decimal)]
         [SearchIndexSchema]
         public decimal? AccountStatementBalance { get; private set; }
         /// <summary>
         /// 销售金额
         /// </summary>
-        [TSColumn("AccountStatementTotal", ColumnType = TorteFen.Shared.TSCommonUtils.Models.TSColumnType.Decimal)]
+        [TSColumn("AccountStatementTotal", ColumnType = AgentHub.Shared.TSCommonUtils.Models.TSColumnType.Decimal)]
         [SearchIndexSchema]
         public decimal? AccountStatementTotal { get; private set; }
 
         /// <summary>
         /// 应收余额
         /// </summary>
-        [TSColumn("ReceivableBalance", ColumnType = TorteFen.Shared.TSCommonUtils.Models.TSColumnType.Decimal)]
+        [TSColumn("ReceivableBalance", ColumnType = AgentHub.Shared.TSCommonUtils.Models.TSColumnType.Decimal)]
         [SearchIndexSchema]
         public decimal? ReceivableBalance { get; private set; }
 
         /// <summary>
         /// 账期（天）
         /// </summary>
-        [TSColumn("ReceivableDays", ColumnType = TorteFen.Shared.TSCommonUtils.Models.TSColumnType.Int)]
+        [TSColumn("ReceivableDays", ColumnType = AgentHub.Shared.TSCommonUtils.Models.TSColumnType.Int)]
         [SearchIndexSchema]
         public int? ReceivableDays { get; private set; }
 
         /// <summary>
         /// 入量
         /// </summary>
-        [TSColumn("EntryNumber", ColumnType = TorteFen.Shared.TSCommonUtils.Models.TSColumnType.Int)]
+        [TSColumn("EntryNumber", ColumnType = AgentHub.Shared.TSCommonUtils.Models.TSColumnType.Int)]
         [SearchIndexSchema]
         public int? EntryNumber { get; private set; }
 
         /// <summary>
         /// 是否为自提单
         /// </summary>
-        [TSColumn("IsSelfPickUp", ColumnType = TorteFen.Shared.TSCommonUtils.Models.TSColumnType.Bool)]
+        [TSColumn("IsSelfPickUp", ColumnType = AgentHub.Shared.TSCommonUtils.Models.TSColumnType.Bool)]
         [SearchIndexSchema]
         public bool? IsSelfPickUp { get; private set; }
         /// <summary>
         /// 是否加急
         /// </summary>
-        [TSColumn("IsUrgent", ColumnType = TorteFen.Shared.TSCommonUtils.Models.TSColumnType.Bool)]
+        [TSColumn("IsUrgent", ColumnType = AgentHub.Shared.TSCommonUtils.Models.TSColumnType.Bool)]
         [SearchIndexSchema]
         public bool? IsUrgent { get; private set; }
 
         /// <summary>
         /// 打印次数
         /// </summary>
-        [TSColumn("PrintCount", ColumnType = TorteFen.Shared.TSCommonUtils.Models.TSColumnType.Long)]
+        [TSColumn("PrintCount", ColumnType = AgentHub.Shared.TSCommonUtils.Models.TSColumnType.Long)]
         [SearchIndexSchema]
         public long? PrintCount { get; private set; }
 
         /// <summary>
         /// 首次打印机ID
         /// </summary>
-        [TSColumn("FirstPrinterId", ColumnType = TorteFen.Shared.TSCommonUtils.Models.TSColumnType.String)]
+        [TSColumn("FirstPrinterId", ColumnType = AgentHub.Shared.TSCommonUtils.Models.TSColumnType.String)]
         [SearchIndexSchema]
         public Guid? FirstPrinterId { get; private set; }
 
         /// <summary>
         /// 首次打印机名称
         /// </summary>
-        [TSColumn("FirstPrinterName", ColumnType = TorteFen.Shared.TSCommonUtils.Models.TSColumnType.String)]
+        [TSColumn("FirstPrinterName", ColumnType = AgentHub.Shared.TSCommonUtils.Models.TSColumnType.String)]
         [SearchIndexSchema]
         public string FirstPrinterName { get; private set; }
 
         /// <summary>
         /// 首次打印时间
         /// </summary>
-        [TSColumn("FirstPrintTime", ColumnType = TorteFen.Shared.TSCommonUtils.Models.TSColumnType.Long)]
+        [TSColumn("FirstPrintTime", ColumnType = AgentHub.Shared.TSCommonUtils.Models.TSColumnType.Long)]
         [SearchIndexSchema]
         public long? FirstPrintTime { get; private set; }
 
         /// <summary>
         /// 最后打印机ID
         /// </summary>
-        [TSColumn("LastPrinterId", ColumnType = TorteFen.Shared.TSCommonUtils.Models.TSColumnType.String)]
+        [TSColumn("LastPrinterId", ColumnType = AgentHub.Shared.TSCommonUtils.Models.TSColumnType.String)]
         public Guid? LastPrinterId { get; private set; }
 
         /// <summary>
         /// 最后打印机名称
         /// </summary>
-        [TSColumn("LastPrinterName", ColumnType = TorteFen.Shared.TSCommonUtils.Models.TSColumnType.String)]
+        [TSColumn("LastPrinterName", ColumnType = AgentHub.Shared.TSCommonUtils.Models.TSColumnType.String)]
         public string LastPrinterName { get; private set; }
 
         /// <summary>
         /// 最后打印时间
         /// </summary>
-        [TSColumn("LastPrintTime", ColumnType = TorteFen.Shared.TSCommonUtils.Models.TSColumnType.Long)]
+        [TSColumn("LastPrintTime", ColumnType = AgentHub.Shared.TSCommonUtils.Models.TSColumnType.Long)]
         public long? LastPrintTime { get; private set; }
 
         /// <summary>
         /// 所有打印机ID和时间记录
         /// </summary>
-        [TSColumn("PrintHistories", ColumnType = TorteFen.Shared.TSCommonUtils.Models.TSColumnType.JsonString)]
+        [TSColumn("PrintHistories", ColumnType = AgentHub.Shared.TSCommonUtils.Models.TSColumnType.JsonString)]
         public List<PrintHistory> PrintHistories { get; private set; }
 
         /// <summary>
         /// 关联订单编号
         /// </summary>
-        [TSColumn("RelatedSalesOrderCodes", ColumnType = TorteFen.Shared.TSCommonUtils.Models.TSColumnType.StringArray)]
+        [TSColumn("RelatedSalesOrderCodes", ColumnType = AgentHub.Shared.TSCommonUtils.Models.TSColumnType.StringArray)]
         [SearchIndexSchema]
         public List<string> RelatedSalesOrderCodes { get; private set; }
 
         /// <summary>
         /// 备注
         /// </summary>
-        [TSColumn("Remark", ColumnType = TorteFen.Shared.TSCommonUtils.Models.TSColumnType.String)]
+        [TSColumn("Remark", ColumnType = AgentHub.Shared.TSCommonUtils.Models.TSColumnType.String)]
         [SearchIndexSchema]
         public string Remark { get; private set; }
 
         /// <summary>
         /// 创建人id
         /// </summary>
-        [TSColumn("CreatorId", ColumnType = TorteFen.Shared.TSCommonUtils.Models.TSColumnType.String)]
+        [TSColumn("CreatorId", ColumnType = AgentHub.Shared.TSCommonUtils.Models.TSColumnType.String)]
         [SearchIndexSchema]
         public Guid? CreatorId { get; set; }
         /// <summary>
         /// 创建人名称
         /// </summary>
-        [TSColumn("CreatorName", ColumnType = TorteFen.Shared.TSCommonUtils.Models.TSColumnType.String)]
+        [TSColumn("CreatorName", ColumnType = AgentHub.Shared.TSCommonUtils.Models.TSColumnType.String)]
         [SearchIndexSchema]
         public string CreatorName { get; set; }
         /// <summary>
         /// 创建时间
         /// </summary>
-        [TSColumn("CreationTime", ColumnType = TorteFen.Shared.TSCommonUtils.Models.TSColumnType.DateTime)]
+        [TSColumn("CreationTime", ColumnType = AgentHub.Shared.TSCommonUtils.Models.TSColumnType.DateTime)]
         [SearchIndexSchema]
         public DateTime? CreationTime { get; set; }
 
@@ -361,19 +355,19 @@ namespace SaleManagement.SalesDraftOrders {
         /// <summary>
         /// 修改人id
         /// </summary>
-        [TSColumn("LastModifierId", ColumnType = TorteFen.Shared.TSCommonUtils.Models.TSColumnType.String)]
+        [TSColumn("LastModifierId", ColumnType = AgentHub.Shared.TSCommonUtils.Models.TSColumnType.String)]
         [SearchIndexSchema]
         public Guid? LastModifierId { get; set; }
         /// <summary>
         /// 修改人名称
         /// </summary>
-        [TSColumn("LastModifierName", ColumnType = TorteFen.Shared.TSCommonUtils.Models.TSColumnType.String)]
+        [TSColumn("LastModifierName", ColumnType = AgentHub.Shared.TSCommonUtils.Models.TSColumnType.String)]
         [SearchIndexSchema]
         public string LastModifierName { get; set; }
         /// <summary>
         /// 修改时间
         /// </summary>
-        [TSColumn("LastModificationTime", ColumnType = TorteFen.Shared.TSCommonUtils.Models.TSColumnType.DateTime)]
+        [TSColumn("LastModificationTime", ColumnType = AgentHub.Shared.TSCommonUtils.Models.TSColumnType.DateTime)]
         [SearchIndexSchema]
         public DateTime? LastModificationTime { get; set; }
         #endregion
@@ -382,25 +376,25 @@ namespace SaleManagement.SalesDraftOrders {
         /// <summary>
         /// 是否删除
         /// </summary>
-        [TSColumn("IsDeleted", ColumnType = TorteFen.Shared.TSCommonUtils.Models.TSColumnType.Bool)]
+        [TSColumn("IsDeleted", ColumnType = AgentHub.Shared.TSCommonUtils.Models.TSColumnType.Bool)]
         [SearchIndexSchema]
         public bool? IsDeleted { get; set; }
         /// <summary>
         /// 删除人id
         /// </summary>
-        [TSColumn("DeleterId", ColumnType = TorteFen.Shared.TSCommonUtils.Models.TSColumnType.String)]
+        [TSColumn("DeleterId", ColumnType = AgentHub.Shared.TSCommonUtils.Models.TSColumnType.String)]
         [SearchIndexSchema]
         public Guid? DeleterId { get; set; }
         /// <summary>
         /// 删除人名称
         /// </summary>
-        [TSColumn("DeleterName", ColumnType = TorteFen.Shared.TSCommonUtils.Models.TSColumnType.String)]
+        [TSColumn("DeleterName", ColumnType = AgentHub.Shared.TSCommonUtils.Models.TSColumnType.String)]
         [SearchIndexSchema]
         public string DeleterName { get; set; }
         /// <summary>
         /// 删除时间
         /// </summary>
-        [TSColumn("DeletionTime", ColumnType = TorteFen.Shared.TSCommonUtils.Models.TSColumnType.DateTime)]
+        [TSColumn("DeletionTime", ColumnType = AgentHub.Shared.TSCommonUtils.Models.TSColumnType.DateTime)]
         [SearchIndexSchema]
         public DateTime? DeletionTime { get; set; }
         #endregion
@@ -408,51 +402,51 @@ namespace SaleManagement.SalesDraftOrders {
         /// <summary>
         /// 活动商品列表，记录优惠后金额，
         /// </summary>
-        [TSColumn("ActivityList", ColumnType = TorteFen.Shared.TSCommonUtils.Models.TSColumnType.JsonString)]
+        [TSColumn("ActivityList", ColumnType = AgentHub.Shared.TSCommonUtils.Models.TSColumnType.JsonString)]
         public List<ActivityItem> ActivityList { get; private set; }
         /// <summary>
         /// 促销金额
         /// </summary>
-        [TSColumn("PromotionTotalAmount", ColumnType = TorteFen.Shared.TSCommonUtils.Models.TSColumnType.Decimal)]
+        [TSColumn("PromotionTotalAmount", ColumnType = AgentHub.Shared.TSCommonUtils.Models.TSColumnType.Decimal)]
         public decimal? PromotionTotalAmount { get; private set; }
         /// <summary>
         /// 金额优惠活动ID
         /// </summary>
-        [TSColumn("TotalAmountActivityId", ColumnType = TorteFen.Shared.TSCommonUtils.Models.TSColumnType.String)]
+        [TSColumn("TotalAmountActivityId", ColumnType = AgentHub.Shared.TSCommonUtils.Models.TSColumnType.String)]
         public Guid? TotalAmountActivityId { get; private set; }
         /// <summary>
         /// 促销折扣
         /// </summary>
-        [TSColumn("PromotionTotalDiscount", ColumnType = TorteFen.Shared.TSCommonUtils.Models.TSColumnType.Decimal)]
+        [TSColumn("PromotionTotalDiscount", ColumnType = AgentHub.Shared.TSCommonUtils.Models.TSColumnType.Decimal)]
         public decimal? PromotionTotalDiscount { get; private set; }
         /// <summary>
         /// 折扣优惠活动ID
         /// </summary>
-        [TSColumn("TotalDiscountActivityId", ColumnType = TorteFen.Shared.TSCommonUtils.Models.TSColumnType.String)]
+        [TSColumn("TotalDiscountActivityId", ColumnType = AgentHub.Shared.TSCommonUtils.Models.TSColumnType.String)]
         public Guid? TotalDiscountActivityId { get; private set; }
 
         /// <summary>
         /// 活动后商品总金额
         /// </summary>
-        [TSColumn("ActivityTotalAmount", ColumnType = TorteFen.Shared.TSCommonUtils.Models.TSColumnType.Decimal)]
+        [TSColumn("ActivityTotalAmount", ColumnType = AgentHub.Shared.TSCommonUtils.Models.TSColumnType.Decimal)]
         public decimal? ActivityTotalAmount { get; private set; }
 
         /// <summary>
         /// 赠送商品总金额
         /// </summary>
-        [TSColumn("FreeAmount", ColumnType = TorteFen.Shared.TSCommonUtils.Models.TSColumnType.Decimal)]
+        [TSColumn("FreeAmount", ColumnType = AgentHub.Shared.TSCommonUtils.Models.TSColumnType.Decimal)]
         public decimal? FreeAmount { get; private set; }
 
         /// <summary>
         /// 订单商品总金额
         /// </summary>
-        [TSColumn("TotalAmount", ColumnType = TorteFen.Shared.TSCommonUtils.Models.TSColumnType.Decimal)]
+        [TSColumn("TotalAmount", ColumnType = AgentHub.Shared.TSCommonUtils.Models.TSColumnType.Decimal)]
         public decimal? TotalAmount { get; private set; }
 
         /// <summary>
         /// 是否为导入的初始化数据
         /// </summary>
-        [TSColumn("IsInit", ColumnType = TorteFen.Shared.TSCommonUtils.Models.TSColumnType.Bool)]
+        [TSColumn("IsInit", ColumnType = AgentHub.Shared.TSCommonUtils.Models.TSColumnType.Bool)]
         [SearchIndexSchema]
         public bool? IsInit { get; private set; }
 

@@ -7,7 +7,6 @@ using AgentHub.Shared.TSCommonUtils.Attributes.Search;
 using AgentHub.Shared.TSCommonUtils.Models;
 using AgentHub.Shared.TSCommonUtils.Util;
 using Volo.Abp;
-using Volo.Abp.Auditing;
 
 namespace SaleManagement.SalesExpenseApplicationOrders
 {

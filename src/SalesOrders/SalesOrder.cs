@@ -1,4 +1,3 @@
-using AgentHub.Shared.Auditing.AuditedEntities;
 using AgentHub.Shared.Auditing.Contracts;
 using AgentHub.Shared.Common;
 using AgentHub.Shared.Common.Helpers;
@@ -14,7 +13,6 @@ using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using System.Linq;
 using Volo.Abp;
-using Volo.Abp.Auditing;
 using Aliyun.OTS.DataModel.Search;
 using Volo.Abp.Guids;
 

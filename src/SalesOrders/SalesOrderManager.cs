@@ -9,6 +9,7 @@ using Volo.Abp.SettingManagement;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Serialization;
 using SaleManagement.Activities;
+using SaleManagement.SalesOrders.Constants;
 
 namespace SaleManagement.SalesOrders
 {
@@ -85,21 +86,21 @@ namespace SaleManagement.SalesOrders
                 deliveryContact: deliveryContact,
                 deliveryContactPhone: deliveryContactPhone,
                 deliveryCompleteDateTime: deliveryCompleteDateTime,
-                sOStatus: (SOStatus)status,
+                status: (SOStatus)status,
                 lastActionBy: lastActionByNew,
                 lastActionAt: lastActionAtNew,
                 state: state,
-                isFreeze: false,
+                isInException: false,
                 lineId: lineId,
                 lineName: lineName,
                 address: address,
                 needInvoice: needInvoice,
-                totalAmount: 0,
-                actualTotalAmount: 0,
-                actualTotalAmountTaxIncluded: 0,
-                totalBasic: null,
-                write_off_total: 0,
-                printCount: 0,
+                totalReceivable: 0,
+                accountStatementBalance: null,
+                accountStatementTotal: null,
+                receivableBalance: null,
+                receivableDays: null,
+                entryNumber: null,
                 isSelfPickUp: isSelfPickUp,
                 isUrgent: isUrgent,
                 remark: remark,
@@ -112,7 +113,7 @@ namespace SaleManagement.SalesOrders
                 totalDiscountActivityId: totalDiscountActivityId,
                 activityTotalAmount: activityTotalAmount,
                 freeAmount: freeAmount,
-                total_amount: totalAmount,
+                totalAmount: totalAmount,
                 isInit: isInit
             );
         }

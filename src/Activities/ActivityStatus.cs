@@ -1,0 +1,6 @@
+namespace SaleManagement.Activities
+{
+    public enum ActivityStatus
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace SaleManagement
+{
+    public enum ApplicableUserType
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace SaleManagement
+{
+    /// <summary>
+    /// The outcome of a batch read from the table store.
+    /// </summary>
+    public class OTSBatchReadResult<T>
+    {
+    }
+}

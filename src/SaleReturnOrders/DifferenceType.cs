@@ -1,0 +1,6 @@
+namespace SaleManagement.SaleReturnOrders
+{
+    public enum DifferenceType
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace SaleManagement.SalesAmendments
+{
+    public enum SalesAmendmentStatus
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace SaleManagement.SalesExpenseApplicationOrders
+{
+    public enum ApplicationOrderType
+    {
+    }
+}

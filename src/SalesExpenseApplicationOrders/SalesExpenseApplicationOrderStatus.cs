@@ -1,0 +1,12 @@
+namespace SaleManagement.SalesExpenseApplicationOrders
+{
+    public enum SalesExpenseApplicationOrderStatus
+    {
+        Pending,
+        Auditing,
+        AuditRejected,
+        Passed,
+        Completed,
+        AntiCompleted
+    }
+}

@@ -1,0 +1,6 @@
+namespace SaleManagement.SalesExpenseOrders
+{
+    public enum ExpenseOrderType
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace SaleManagement.SalesExpensePlans
+{
+    public enum PlanWriteOffMethod
+    {
+    }
+}

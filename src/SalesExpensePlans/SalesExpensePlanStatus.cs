@@ -1,0 +1,11 @@
+namespace SaleManagement.SalesExpensePlans
+{
+    public enum SalesExpensePlanStatus
+    {
+        New,
+        Rejected,
+        AuditTrialInitiated,
+        InInitiating,
+        InExecution
+    }
+}

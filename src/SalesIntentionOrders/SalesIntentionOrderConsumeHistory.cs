@@ -1,0 +1,9 @@
+namespace SaleManagement.SalesIntentionOrders
+{
+    /// <summary>
+    /// One consumption of an intention order.
+    /// </summary>
+    public class SalesIntentionOrderConsumeHistory
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace SaleManagement.SalesOrders
+{
+    public enum RejectionStatus
+    {
+    }
+}

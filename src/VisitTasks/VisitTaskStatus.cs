@@ -1,0 +1,6 @@
+namespace SaleManagement.VisitTasks
+{
+    public enum VisitTaskStatus
+    {
+    }
+}
