@@ -45,6 +45,8 @@ public sealed class SaleManagementFixture : IDisposable
 
     public T Get<T>() => _application.ServiceProvider.GetRequiredService<T>();
 
+    public object Get(Type type) => _application.ServiceProvider.GetRequiredService(type);
+
     public IDisposable ChangeTenant(Guid? tenantId) => Get<ICurrentTenant>().Change(tenantId);
 
     public void Dispose() => _application.Dispose();
