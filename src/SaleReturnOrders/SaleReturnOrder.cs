@@ -1105,8 +1105,8 @@ public class SaleReturnOrder
         // point because an entry was just added.
         FirstPrinterId = firstPrintHistory.PrinterId;
         FirstPrinterName = firstPrintHistory.PrinterName;
-        // Stored as Unix milliseconds in a long column, so PrintTime must be a DateTimeOffset. For
-        // example, 1970-01-01T00:00:01Z is stored as 1000.
+        // Stored as Unix milliseconds in a long column. For example, 1970-01-01T00:00:01Z is
+        // stored as 1000.
         FirstPrintTime = firstPrintHistory.PrintTime.ToUnixTimeMilliseconds();
             
         // 设置最后一次打印

@@ -79,8 +79,7 @@ namespace SaleManagement.SaleReturnOrders
         /// <returns></returns>
         public async Task<string> GetSettingAsync(string name)
         {
-            // Returns null when the tenant has no value for this name, so callers must handle a
-            // missing setting.
+            // Falls back to the setting's default when the tenant has no value of its own.
             return await _settingManager.GetOrNullForCurrentTenantAsync(name);
         }
     }

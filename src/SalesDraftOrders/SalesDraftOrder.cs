@@ -496,8 +496,8 @@ namespace SaleManagement.SalesDraftOrders {
 
         /// <summary>
         /// Sets the basic order fields through the fluent setters. It then starts with an empty
-        /// line list, zero prints, and marks the order as not deleted. Totals and client details
-        /// such as code and region are set later.
+        /// line list, a zero receivable, zero prints, and marks the order as not deleted. The other
+        /// totals and client details such as code and region are set later.
         /// </summary>
         public SalesDraftOrder(Guid? tenantId, string code, Guid? clientId, string clientName, string organizationCode, Guid? lineId, string lineName,
             string address, DateTime? deliveryDate, string deliveryAddress, string deliveryLocation, string deliveryContact, string deliveryContactPhone, bool? needInvoice,
@@ -522,6 +522,8 @@ namespace SaleManagement.SalesDraftOrders {
             // The line list must exist before AddSalesDraftProduct is called, because that method
             // adds to it without a null check.
             this.SalesDraftProductList = new List<SalesDraftOrderItem>();
+            // The receivable starts at 0 so that AddSalesDraftProduct can add to it.
+            this.TotalReceivable = 0;
             this.PrintCount = 0;
             this.IsDeleted = false;
         }
@@ -577,8 +579,7 @@ namespace SaleManagement.SalesDraftOrders {
                 SalesDraftProductList.Add(item);
                 if (!item.IsFree) {
                     // If TotalReceivable is null, the sum stays null and the item's amount is
-                    // lost. The constructor does not set TotalReceivable, so a new order starts
-                    // with null here.
+                    // lost. The constructor sets it to 0 to avoid this.
                     TotalReceivable = TotalReceivable + item.Amount;
                 }
             }

@@ -63,7 +63,7 @@ string remark)
         }
 
         /// <summary>
-        /// Returns null when the current tenant has no value for this name.
+        /// Falls back to the setting's default when the current tenant has no value of its own.
         /// </summary>
         public async Task<string> GetSettingAsync(string name)
         {

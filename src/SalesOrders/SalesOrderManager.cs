@@ -128,7 +128,7 @@ namespace SaleManagement.SalesOrders
         }
 
         /// <summary>
-        /// Returns null when the setting has no value for the current tenant.
+        /// Falls back to the setting's default when the current tenant has no value of its own.
         /// </summary>
         public async Task<string> GetSettingAsync(string name)
         {

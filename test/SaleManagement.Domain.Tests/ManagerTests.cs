@@ -108,21 +108,13 @@ public class ManagerTests : IClassFixture<SaleManagementFixture>
         }
     }
 
-    private Task<SalesIntentionOrder> CreateIntentionOrderAsync(Guid? tenantId) =>
-        _fixture.Get<SalesIntentionOrderManager>().CreateAsync(tenantId, null, "client", "C01", new List<SalesIntentionOrderItem>());
-
-    internal static Task<SalesOrder> CreateSalesOrderAsync(SaleManagementFixture fixture, Guid? tenantId, decimal? totalAmount = 120m) =>
-        fixture.Get<SalesOrderManager>().CreateAsync(tenantId, Guid.NewGuid(), "client", "org", null, "addr", null,
-            "contact", "phone", null, "user", null, null, "line", "address", false, false, false, "remark",
-            null, null, null, null, null, null, null, null, null, totalAmount, false);
-
     [Fact]
     public async Task Codes_of_one_tenant_and_business_type_never_repeat()
     {
         foreach (var tenantId in new[] { Guid.NewGuid(), (Guid?)null })
         {
-            var first = await CreateIntentionOrderAsync(tenantId);
-            var second = await CreateIntentionOrderAsync(tenantId);
+            var first = await _fixture.CreateIntentionOrderAsync(tenantId);
+            var second = await _fixture.CreateIntentionOrderAsync(tenantId);
             Assert.False(string.IsNullOrEmpty(first.Code));
             Assert.NotEqual(first.Code, second.Code);
         }
@@ -132,13 +124,13 @@ public class ManagerTests : IClassFixture<SaleManagementFixture>
     public async Task Each_tenant_and_business_type_keeps_its_own_sequence()
     {
         var tenantA = Guid.NewGuid();
-        await CreateSalesOrderAsync(_fixture, tenantA);
-        await CreateIntentionOrderAsync(tenantA);
-        var secondOfA = await CreateIntentionOrderAsync(tenantA);
+        await _fixture.CreateSalesOrderAsync(tenantA);
+        await _fixture.CreateIntentionOrderAsync(tenantA);
+        var secondOfA = await _fixture.CreateIntentionOrderAsync(tenantA);
 
         var tenantB = Guid.NewGuid();
-        await CreateIntentionOrderAsync(tenantB);
-        var secondOfB = await CreateIntentionOrderAsync(tenantB);
+        await _fixture.CreateIntentionOrderAsync(tenantB);
+        var secondOfB = await _fixture.CreateIntentionOrderAsync(tenantB);
 
         Assert.Equal(secondOfA.Code, secondOfB.Code);
     }
@@ -147,7 +139,7 @@ public class ManagerTests : IClassFixture<SaleManagementFixture>
     public async Task Sales_order_manager_creates_a_new_order_awaiting_confirmation()
     {
         var tenantId = Guid.NewGuid();
-        var order = await CreateSalesOrderAsync(_fixture, tenantId);
+        var order = await _fixture.CreateSalesOrderAsync(tenantId);
 
         Assert.Equal(tenantId, order.TenantId);
         Assert.Equal("client", order.ClientName);
@@ -164,13 +156,11 @@ public class ManagerTests : IClassFixture<SaleManagementFixture>
     public async Task Sales_draft_order_manager_creates_a_draft_order()
     {
         var tenantId = Guid.NewGuid();
-        var clientId = Guid.NewGuid();
-        var order = await _fixture.Get<SalesDraftOrderManager>().CreateAsync(tenantId, clientId, "client", "org",
-            null, "line", "address", null, "delivery", null, "contact", "phone", true, false, false, "remark");
+        var order = await _fixture.CreateSalesDraftOrderAsync(tenantId);
 
         Assert.False(string.IsNullOrEmpty(order.Code));
         Assert.Equal(tenantId, order.TenantId);
-        Assert.Equal(clientId, order.ClientId);
+        Assert.Equal("client", order.ClientName);
         Assert.Equal("delivery", order.DeliveryAddress);
         Assert.Equal("remark", order.Remark);
         Assert.Empty(order.SalesDraftProductList);
@@ -181,9 +171,7 @@ public class ManagerTests : IClassFixture<SaleManagementFixture>
     {
         var tenantId = Guid.NewGuid();
         var productList = new List<SaleReturnOrderItem> { new() };
-        var order = await _fixture.Get<SaleReturnOrderManager>().CreateAsync(tenantId, null, "sales warehouse",
-            null, "warehouse", 20m, null, null, null, null, null, productList, new(), new(), null, "state",
-            new(), false, false, null, "task", null, "remark", "client order");
+        var order = await _fixture.CreateSaleReturnOrderAsync(tenantId, productList);
 
         Assert.False(string.IsNullOrEmpty(order.Code));
         Assert.Equal(tenantId, order.TenantId);
@@ -198,7 +186,7 @@ public class ManagerTests : IClassFixture<SaleManagementFixture>
     public async Task Sales_intention_order_manager_creates_an_intention_order()
     {
         var tenantId = Guid.NewGuid();
-        var order = await CreateIntentionOrderAsync(tenantId);
+        var order = await _fixture.CreateIntentionOrderAsync(tenantId);
 
         Assert.Equal(tenantId, order.TenantId);
         Assert.Equal("C01", order.ClientCode);
@@ -224,14 +212,12 @@ public class ManagerTests : IClassFixture<SaleManagementFixture>
     public async Task Sales_expense_application_order_manager_creates_an_application_order()
     {
         var tenantId = Guid.NewGuid();
-        var order = await _fixture.Get<SalesExpenseApplicationOrderManager>().CreateAsync(tenantId, "name", 800m,
-            null, null, null, null, null, "source", "plan code", "plan", null, "type", false, null, null, null,
-            false, "2026-01", null, null, null, null, null, null, null, SalesExpenseApplicationOrderStatus.Pending, "remark");
+        var order = await _fixture.CreateApplicationOrderAsync(tenantId, SalesExpenseApplicationOrderStatus.Pending);
 
         Assert.False(string.IsNullOrEmpty(order.Code));
         Assert.Equal(tenantId, order.TenantId);
         Assert.Equal("plan code", order.SalesExpensePlanCode);
-        Assert.Equal(800m, order.WriteOffBalance);
+        Assert.Equal(1000m, order.WriteOffBalance);
         Assert.Equal(0m, order.WriteOffTotal);
         Assert.Equal(SalesExpenseApplicationOrderStatus.Pending, order.Status);
     }
