@@ -78,7 +78,7 @@ namespace SaleManagement.Activities
         /// <summary>
         /// 活动状态
         /// </summary>
-        [TSColumn("Status", ColumnType = TSColumnType.Datetime)]
+        [TSColumn("Status", ColumnType = TSColumnType.Integer)]
         [SearchIndexSchema()]
         public ActivityStatus? Status { get; private set; }
 

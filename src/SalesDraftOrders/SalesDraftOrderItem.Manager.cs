@@ -125,7 +125,7 @@ namespace SaleManagement.SalesDraftOrders
                 IsFree = x.Key.IsFree,
                 ExpenseTypeId = x.Key.ExpenseTypeId,
                 ExpenseTypeName = x.First().ExpenseTypeName,
-                Remark = string.Join(";", x.Select(y => y.Remark)),
+                Remark = x.Key.Remark,
                 ActivityId = x.Key.ActivityId,
                 PromotionAmount = x.First().PromotionAmount,
                 PromotionDiscount = x.First().PromotionDiscount,

@@ -247,7 +247,7 @@ namespace SaleManagement.SalesOrders
                 IsFree = x.Key.IsFree,
                 ExpenseTypeId = x.Key.ExpenseTypeId,
                 ExpenseTypeName = x.First().ExpenseTypeName,//明细参考
-                Remark = string.Join(";",x.Select(y=>y.Remark)),
+                Remark = x.Key.Remark,
                 ActivityId = x.Key.ActivityId,//填充
                 PromotionAmount = x.First().PromotionAmount,//填充
                 PromotionDiscount = x.First().PromotionDiscount,//填充
